@@ -87,9 +87,11 @@ namespace ASconfig.Tests
             dialog.BeginInvoke((Action)(() => act(dialog)));
         }
 
-        public static void Press(Control dialog, string button)
+        // Presses the button, or closes a dialog that has none such.
+        public static void Press(Form dialog, string button)
         {
-            Find<Button>(dialog, b => b.Text == button).PerformClick();
+            Button found = Find<Button>(dialog, b => b.Text == button);
+            if (found == null) { dialog.Close(); } else { found.PerformClick(); }
         }
 
         static T Find<T>(Control parent, Func<T, bool> match) where T : Control
