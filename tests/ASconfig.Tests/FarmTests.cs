@@ -33,6 +33,25 @@ namespace ASconfig.Tests
         }
 
         [Fact]
+        public void GetFarmsListKeepsTheTemplateWithoutAValidPublishedOneAndSkipsTheSameVersion()
+        {
+            using (Session s = new Session(Session.Alice))
+            {
+                string template = File.ReadAllText("default.json");
+                HiveAPIWrapper.UPDATE_URL = "";
+                s.Click("GetDataBtn");
+                string published = Directory.CreateDirectory(Path.Combine(s.Dir, "published")).FullName;
+                File.WriteAllText(Path.Combine(published, "version"), "1.0.0\n");
+                File.WriteAllText(Path.Combine(published, "default.json"), "{\"algos\":[]}");
+                HiveAPIWrapper.UPDATE_URL = new System.Uri(published).AbsoluteUri;
+                s.Click("GetDataBtn");
+                Assert.Empty(s.Shown);
+                Assert.Equal(template, File.ReadAllText("default.json"));
+                Assert.Equal(new[] { "Garage (Alice)", "Cellar (Alice)" }, s.Items("comboFarm"));
+            }
+        }
+
+        [Fact]
         public void OwnerFilterKeepsThatOwnersFarms()
         {
             using (Session s = new Session(Session.Bob))
