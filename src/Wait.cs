@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using ASconfigLib;
-using System.Threading;
+using System.Threading.Tasks;
 
 
 namespace ASconfig
@@ -20,7 +20,7 @@ namespace ASconfig
             this.Close();
         }
 
-        private void Wait_Shown(object sender, EventArgs e)
+        private async void Wait_Shown(object sender, EventArgs e)
         {
             string data = Program.Gen_conf();
             int n = 670;
@@ -48,7 +48,7 @@ namespace ASconfig
                     WaitOKBtn.Visible = true;
                     return;
                 }
-                Thread.Sleep(10000);
+                await Task.Delay(10000);
             }
             data = Program.Pow_conf();
             num = data.Length / n;
@@ -76,7 +76,13 @@ namespace ASconfig
                 }
             }
             string setup = "curl https://raw.githubusercontent.com/example-user/autoswitch/master/as-setup.sh | bash && autoswitch restart";
-            HiveAPIWrapper.SendData(HiveAPIWrapper.SEL_WORKER.token, HiveAPIWrapper.SEL_WORKER.farm_id.ToString(), HiveAPIWrapper.SEL_WORKER.id.ToString(), setup);
+            if (!HiveAPIWrapper.SendData(HiveAPIWrapper.SEL_WORKER.token, HiveAPIWrapper.SEL_WORKER.farm_id.ToString(), HiveAPIWrapper.SEL_WORKER.id.ToString(), setup))
+            {
+                label1.Visible = false;
+                label2.Text = "Error Send data";
+                WaitOKBtn.Visible = true;
+                return;
+            }
             label1.Visible = false;
             label2.Text = "The data is sent to the worker.";
             WaitOKBtn.Visible = true;
