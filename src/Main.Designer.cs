@@ -41,7 +41,7 @@ namespace ASconfig
             this.label17 = new System.Windows.Forms.Label();
             this.label9 = new System.Windows.Forms.Label();
             this.label8 = new System.Windows.Forms.Label();
-            this.button4 = new System.Windows.Forms.Button();
+            this.RefreshFSBtn = new System.Windows.Forms.Button();
             this.SendBtn = new System.Windows.Forms.Button();
             this.SaveTmpBtn = new System.Windows.Forms.Button();
             this.LoadTmpBtn = new System.Windows.Forms.Button();
@@ -218,7 +218,7 @@ namespace ASconfig
             this.groupBox1.Controls.Add(this.label17);
             this.groupBox1.Controls.Add(this.label9);
             this.groupBox1.Controls.Add(this.label8);
-            this.groupBox1.Controls.Add(this.button4);
+            this.groupBox1.Controls.Add(this.RefreshFSBtn);
             this.groupBox1.Controls.Add(this.SendBtn);
             this.groupBox1.Controls.Add(this.SaveTmpBtn);
             this.groupBox1.Controls.Add(this.LoadTmpBtn);
@@ -360,15 +360,15 @@ namespace ASconfig
             this.label8.TabIndex = 41;
             this.label8.Text = "to replace this token with a token from the farm owner’s account";
             // 
-            // button4
+            // RefreshFSBtn
             // 
-            this.button4.Location = new System.Drawing.Point(641, 129);
-            this.button4.Name = "button4";
-            this.button4.Size = new System.Drawing.Size(87, 23);
-            this.button4.TabIndex = 40;
-            this.button4.Text = "Refresh FS list";
-            this.button4.UseVisualStyleBackColor = true;
-            this.button4.Click += new System.EventHandler(this.button4_Click);
+            this.RefreshFSBtn.Location = new System.Drawing.Point(641, 129);
+            this.RefreshFSBtn.Name = "RefreshFSBtn";
+            this.RefreshFSBtn.Size = new System.Drawing.Size(87, 23);
+            this.RefreshFSBtn.TabIndex = 40;
+            this.RefreshFSBtn.Text = "Refresh FS list";
+            this.RefreshFSBtn.UseVisualStyleBackColor = true;
+            this.RefreshFSBtn.Click += new System.EventHandler(this.RefreshFSBtn_Click);
             // 
             // SendBtn
             // 
@@ -707,7 +707,7 @@ namespace ASconfig
         private System.Windows.Forms.TextBox MinDiffTxt;
         private System.Windows.Forms.Label label10;
         private System.Windows.Forms.ComboBox comboUsePow;
-        private System.Windows.Forms.Button button4;
+        private System.Windows.Forms.Button RefreshFSBtn;
         private System.Windows.Forms.Button SendBtn;
         private System.Windows.Forms.Button SaveTmpBtn;
         private System.Windows.Forms.Button LoadTmpBtn;

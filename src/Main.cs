@@ -433,7 +433,7 @@ namespace ASconfig
             CheckChangeRig();
         }
 
-        private void button4_Click(object sender, EventArgs e)
+        private void RefreshFSBtn_Click(object sender, EventArgs e)
         {
             HiveAPIWrapper.GetFS(HiveAPIWrapper.Token, HiveAPIWrapper.FARM_ID);
             HiveAPIWrapper.Assign_FS();

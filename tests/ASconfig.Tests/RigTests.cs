@@ -60,7 +60,7 @@ namespace ASconfig.Tests
                 s.Type("ProfileTxt", "");
                 HiveAPIWrapper.CUR_FS = new List<FlightSheets>();
                 HiveAPIWrapper.Assign_FS();
-                s.Click("button4");
+                s.Click("RefreshFSBtn");
                 Assert.Equal(found, Column(s, 4).Take(3));
             }
         }
