@@ -241,13 +241,13 @@ namespace ASconfig
             PauseTxt.Text = HiveAPIWrapper.SEL_WORKER.pause.ToString();
             IntervalTxt.Text = HiveAPIWrapper.SEL_WORKER.interval.ToString();
             PowPriceTxt.Text = HiveAPIWrapper.SEL_WORKER.pow_price.ToString();
-            comboUsePow.SelectedIndex = (int)HiveAPIWrapper.SEL_WORKER.use_pow;
-            comboIPV6.SelectedIndex = (int)HiveAPIWrapper.SEL_WORKER.ipv6;
+            comboUsePow.SelectedIndex = HiveAPIWrapper.SEL_WORKER.use_pow;
+            comboIPV6.SelectedIndex = HiveAPIWrapper.SEL_WORKER.ipv6;
             if (HiveAPIWrapper.SEL_WORKER.zil > 2)
             {
                 HiveAPIWrapper.SEL_WORKER.zil = 2;
             }
-            comboZIL.SelectedIndex = (int)HiveAPIWrapper.SEL_WORKER.zil;
+            comboZIL.SelectedIndex = HiveAPIWrapper.SEL_WORKER.zil;
             HiveAPIWrapper.Assign_FS();
             if (!need_save) { HiveAPIWrapper.COMPARE_WORKER = JsonConvert.SerializeObject(HiveAPIWrapper.SEL_WORKER); }
             AlgosGrid.DataSource = HiveAPIWrapper.SEL_WORKER.algos;
@@ -545,8 +545,7 @@ namespace ASconfig
             int i_step = 670;
             int i_count = local_conf.Length / i_step;
             string temp = "";
-            string cmd = "";
-            cmd = "autoswitch stop";
+            string cmd = "autoswitch stop";
             if (!HiveAPIWrapper.SendData(HiveAPIWrapper.SEL_WORKER.token, HiveAPIWrapper.SEL_WORKER.farm_id.ToString(), HiveAPIWrapper.SEL_WORKER.id.ToString(), cmd))
             {
                 Cursor = Cursors.Default;
@@ -571,7 +570,6 @@ namespace ASconfig
             }
             local_conf = Program.Pow_conf();
             i_count = local_conf.Length / i_step;
-            temp = "";
             for (int i = 0; i <= i_count; i++)
             {
                 cmd = "bash -c 'echo -n \"";
