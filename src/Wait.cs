@@ -22,26 +22,26 @@ namespace ASconfig
 
         private async void Wait_Shown(object sender, EventArgs e)
         {
-            string data = Program.Gen_conf();
-            int n = 670;
-            int num = data.Length / n;
-            string st = "";
-            string com1 = "";
-            for (int i = 0; i <= num; i++)
+            string local_conf = Program.Gen_conf();
+            int i_step = 670;
+            int i_count = local_conf.Length / i_step;
+            string temp = "";
+            string cmd;
+            for (int i = 0; i <= i_count; i++)
             {
-                com1 = "bash -c 'echo -n \"";
-                string com2 = "\" | base64 --decode >> /hive-config/autoswitch.conf'";
+                cmd = "bash -c 'echo -n \"";
+                string tail = "\" | base64 --decode >> /hive-config/autoswitch.conf'";
                 if (i==0)
-                { com1 = "autoswitch stop && bash -c 'echo -n \"";
-                    com2 = "\" | base64 --decode > /hive-config/autoswitch.conf'";
+                { cmd = "autoswitch stop && bash -c 'echo -n \"";
+                    tail = "\" | base64 --decode > /hive-config/autoswitch.conf'";
                 }
-                if (i < num)
-                { st = data.Substring(i * n, n); }
+                if (i < i_count)
+                { temp = local_conf.Substring(i * i_step, i_step); }
                 else
-                { st = data.Substring(i * n); }
-                string com3 = Program.Base64Encode(st);
-                com1 = com1 + com3 + com2;
-                if (!HiveAPIWrapper.SendData(HiveAPIWrapper.SEL_WORKER.token, HiveAPIWrapper.SEL_WORKER.farm_id.ToString(), HiveAPIWrapper.SEL_WORKER.id.ToString(), com1))
+                { temp = local_conf.Substring(i * i_step); }
+                string temp_conf = Program.Base64Encode(temp);
+                cmd = cmd + temp_conf + tail;
+                if (!HiveAPIWrapper.SendData(HiveAPIWrapper.SEL_WORKER.token, HiveAPIWrapper.SEL_WORKER.farm_id.ToString(), HiveAPIWrapper.SEL_WORKER.id.ToString(), cmd))
                 {
                     label1.Visible = false;
                     label2.Text = "Error Send data";
@@ -50,24 +50,23 @@ namespace ASconfig
                 }
                 await Task.Delay(10000);
             }
-            data = Program.Pow_conf();
-            num = data.Length / n;
-            st = "";
-            for (int i = 0; i <= num; i++)
+            local_conf = Program.Pow_conf();
+            i_count = local_conf.Length / i_step;
+            for (int i = 0; i <= i_count; i++)
             {
-                com1 = "bash -c 'echo -n \"";
-                string com2 = "\" | base64 --decode >> /hive-config/autoswitch_pow.conf'";
+                cmd = "bash -c 'echo -n \"";
+                string tail = "\" | base64 --decode >> /hive-config/autoswitch_pow.conf'";
                 if (i == 0)
                 {
-                    com2 = "\" | base64 --decode > /hive-config/autoswitch_pow.conf'";
+                    tail = "\" | base64 --decode > /hive-config/autoswitch_pow.conf'";
                 }
-                if (i < num)
-                { st = data.Substring(i * n, n); }
+                if (i < i_count)
+                { temp = local_conf.Substring(i * i_step, i_step); }
                 else
-                { st = data.Substring(i * n); }
-                string com3 = Program.Base64Encode(st);
-                com1 = com1 + com3 + com2;
-                if (!HiveAPIWrapper.SendData(HiveAPIWrapper.SEL_WORKER.token, HiveAPIWrapper.SEL_WORKER.farm_id.ToString(), HiveAPIWrapper.SEL_WORKER.id.ToString(), com1))
+                { temp = local_conf.Substring(i * i_step); }
+                string temp_conf = Program.Base64Encode(temp);
+                cmd = cmd + temp_conf + tail;
+                if (!HiveAPIWrapper.SendData(HiveAPIWrapper.SEL_WORKER.token, HiveAPIWrapper.SEL_WORKER.farm_id.ToString(), HiveAPIWrapper.SEL_WORKER.id.ToString(), cmd))
                 {
                     label1.Visible = false;
                     label2.Text = "Error Send data";
